@@ -1,0 +1,34 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class ChickPowerUpGenerator : MonoBehaviour
+{
+	public GameObject powerup;
+	public float speed;
+	
+	public virtual void createPowerUp()
+	{
+		float xpos;
+		xpos = default(float);
+		float ypos;
+		ypos = default(float);
+		xpos = Camera.main.transform.position.x + 10;
+		ypos = -2.4f;
+		Instantiate(powerup, new Vector3(xpos, ypos, 19), Quaternion.identity);
+	}
+	
+	public virtual void Start()
+	{
+		InvokeRepeating("createPowerUp", 20, 20);
+	}
+	
+	public virtual void Update()
+	{
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+}

@@ -1,0 +1,114 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class PlayerStarController : MonoBehaviour
+{
+	public int starSpeed;
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.tag == "alien")
+		{
+			playerController.score++;
+			var mod = 0;
+			mod = playerController.score % 10;
+			if (mod == 0)
+			{
+				playerController.lives++;
+			}
+			Destroy(other.gameObject);
+			Destroy(gameObject);
+		}
+		
+		if (other.gameObject.tag == "bomb")
+		{
+			playerController.explosionSound.Play();
+			playerController.score++;
+			var mod2 = 0;
+			mod2 = playerController.score % 10;
+			if (mod2 == 0)
+			{
+				playerController.lives++;
+			}
+			Destroy(other.gameObject);
+			Destroy(gameObject);
+		}
+		
+		if (other.gameObject.tag == "alien2")
+		{
+			playerController.score++;
+			var mod3 = 0;
+			mod3 = playerController.score % 10;
+			if (mod3 == 0)
+			{
+				playerController.lives++;
+			}
+			Destroy(other.gameObject);
+			Destroy(gameObject);
+		}
+		
+		if (other.gameObject.tag == "alien3")
+		{
+			playerController.score++;
+			var mod4 = 0;
+			mod4 = playerController.score % 10;
+			if (mod4 == 0)
+			{
+				playerController.lives++;
+			}
+			Destroy(other.gameObject);
+			Destroy(gameObject);
+		}
+		
+		if (other.gameObject.tag == "rocket")
+		{
+			playerController.explosionSound.Play();
+			playerController.score++;
+			var mod5 = 0;
+			mod5 = playerController.score % 10;
+			if (mod5 == 0)
+			{
+				playerController.lives++;
+			}
+			Destroy(other.gameObject);
+			Destroy(gameObject);
+		}
+		
+		if (other.gameObject.tag == "boss")
+		{
+			playerController.score++;
+			var mod6 = 0;
+			mod6 = playerController.score % 10;
+			if (mod6 == 0)
+			{
+				playerController.lives++;
+			}
+			BossGeneratorScript.lives--;
+			if (BossGeneratorScript.lives == 0)
+			{
+				Destroy(other.gameObject);
+			}
+			Destroy(gameObject);
+		}
+	}
+	
+	public virtual void OnBecameInvisible()
+	{
+		Destroy(gameObject);
+	}
+	
+	public virtual void Update()
+	{
+		transform.Translate(Vector3.right * starSpeed * Time.deltaTime);
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class Timer3 : MonoBehaviour
+{
+	public static float timer = 50f;
+	public bool countdown10;
+	public GUISkin textStyle;
+	public AudioSource timerSound;
+	
+	public virtual void Update()
+	{
+		countdown10 = false;
+		timer -= Time.deltaTime;
+		if (timer<=0)
+		{
+			timer = 0;
+		}
+		
+		if (timer == 0)
+		{
+			Application.LoadLevel(4);
+		}
+		
+		if (timer <= 10)
+		{
+			countdown10 = true;
+		}
+	}
+	
+	public virtual void OnGUI()
+	{
+		var guiStyle = new GUIStyle();
+		guiStyle.fontSize = 30;
+		guiStyle.normal.textColor=Color.red;
+		bool flag = System.Convert.ToBoolean(true);
+		if (countdown10 == flag)
+		{
+			GUI.Label(new Rect(600, 80, 200, 80), "Time Left" + timer.ToString("0"), guiStyle);
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class bombGenerator : MonoBehaviour
+{
+	public Rigidbody bomb;
+	public AudioSource bombDrop;
+	
+	public virtual void createBomb()
+	{
+		float xpos;
+		xpos = default(float);
+		float ypos;
+		ypos = default(float);
+		ypos = 8;
+		xpos = UnityEngine.Random.Range(-4, 4);
+		xpos += transform.position.x;
+		Instantiate(bomb, new Vector3(xpos, ypos, 19), Quaternion.identity);
+		bombDrop.Play();
+	}
+	
+	public virtual void Start()
+	{
+		InvokeRepeating("createBomb", 10, 10);
+	}
+	
+	public virtual void Update()
+	{
+	}
+	
+	public virtual void Main()
+	{
+		float x;
+		x = transform.parent.position.x;
+		Vector3 temp_0;
+		temp_0 = transform.position;
+		temp_0.x = x;
+		transform.position = temp_0;
+	}
+	
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+using System;
+
+[Serializable]
+public class buttonPlayScript : MonoBehaviour
+{
+	public virtual void OnMouseDown()
+	{
+		Application.LoadLevel(1);
+		playerController.score = 0;
+	}
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+}
