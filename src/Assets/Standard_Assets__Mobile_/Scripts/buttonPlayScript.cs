@@ -8,6 +8,8 @@ public class buttonPlayScript : MonoBehaviour
 	{
 		Application.LoadLevel(1);
 		playerController.score = 0;
+		Timer3.timer = 50f;
+		timer4.timer = 50f;
 	}
 	
 	public virtual void Start()
