@@ -93,12 +93,14 @@ public class JobTests
 		Assert.Equal(8, player.rigidbody.velocity.y, 3);
 		Assert.Contains("jump", Host.played);
 		Assert.Contains("Jump 1", Host.drawn);
+		Assert.DoesNotContain("Jump 0", Host.drawn);
 		Run(5);
 		Assert.False(player.isgrounded);
 		Run(1, KeyCode.Space);
 		Assert.Null(Find("rock"));
 		Run(100);
 		Assert.True(player.isgrounded);
+		Assert.Contains("Jump 0", Host.drawn);
 		Assert.Equal(-4, player.transform.position.y, 3);
 	}
 

@@ -67,9 +67,9 @@ public class playerController : MonoBehaviour
 				rigidbody.AddForce (new Vector3(0, 400, 0));
 				anim.SetInteger ("Jump", 1);
 				jump.Play ();
+			} else {
+				anim.SetInteger ("Jump", 0);
 			}
-			
-			anim.SetInteger ("Jump", 0);
 			if (Input.GetKeyDown(KeyCode.Space)) {
 				xposition = Camera.main.transform.position.x - 5;
 				yposition = -3.7f;
