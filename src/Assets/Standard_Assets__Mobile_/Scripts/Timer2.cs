@@ -36,8 +36,7 @@ public class Timer2 : MonoBehaviour
 		var guiStyle = new GUIStyle();
 		guiStyle.fontSize = 30;
 		guiStyle.normal.textColor=Color.red;
-		bool flag = System.Convert.ToBoolean(true);
-		if (countdown10 == flag)
+		if (countdown10)
 		{
 			GUI.Label(new Rect(600, 80, 200, 80), "Time Left" + timer.ToString("0"), guiStyle);
 		}

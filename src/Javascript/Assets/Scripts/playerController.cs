@@ -52,7 +52,6 @@ public class playerController : MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-		bool condition = true;
 		float xposition = 0.0f;
 		float yposition = 0.0f;
 		Vector3 position = transform.position;
@@ -61,7 +60,7 @@ public class playerController : MonoBehaviour
 		
 		Debug.Log (isgrounded);
 		
-		if (isgrounded == condition) {
+		if (isgrounded) {
 			if (Input.GetKeyDown (KeyCode.UpArrow)) {
 				Debug.Log ("Jump");
 				rigidbody.AddForce (new Vector3(0, 400, 0));
@@ -190,7 +189,6 @@ public class playerController : MonoBehaviour
 	
 	public virtual void  OnGUI ()
 	{
-		bool condition = true;
 		GUI.skin = textStyle;
 		GUIStyle style = new GUIStyle ();
 		style.fontSize = 50;
@@ -211,7 +209,7 @@ public class playerController : MonoBehaviour
 			Application.LoadLevel (0);
 		}
 		
-		if (powerTimerBool == condition) {
+		if (powerTimerBool) {
 			GUI.Label (new Rect (120, 80, 200, 80), "POWERUP !! SCORE + 5", style2);
 		}
 	}

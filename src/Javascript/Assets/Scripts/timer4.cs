@@ -25,11 +25,10 @@ public class timer4 : MonoBehaviour
 	
 	public virtual void  OnGUI ()
 	{
-		bool condition = true;
 		GUIStyle style3 = new GUIStyle ();
 		style3.fontSize = 30;
 		style3.normal.textColor = Color.red;
-		if (countdown10 == condition) {
+		if (countdown10) {
 			GUI.Label (new Rect (600, 80, 200, 80), "Time Left" + timer.ToString("0"), style3);
 		}
 	}
