@@ -11,12 +11,8 @@ public class BossGeneratorScript : MonoBehaviour
 	
 	public virtual void createBoss()
 	{
-		float xpos;
-		xpos = default(float);
-		float ypos;
-		ypos = default(float);
-		xpos = Camera.main.transform.position.x + 6;
-		ypos = -3.5f;
+		float xpos = Camera.main.transform.position.x + 6;
+		float ypos = -3.5f;
 		Instantiate(boss, new Vector3(xpos, ypos, 19), Quaternion.identity);
 		lives = 6;
 	}

@@ -10,12 +10,8 @@ public class EnemyGeneratorScript : MonoBehaviour
 	
 	public virtual void createAlien()
 	{
-		float xpos;
-		xpos = default(float);
-		float ypos;
-		ypos = default(float);
-		xpos = Camera.main.transform.position.x + 3;
-		ypos = -3.7f;
+		float xpos = Camera.main.transform.position.x + 3;
+		float ypos = -3.7f;
 		Instantiate(alien, new Vector3(xpos, ypos, 19), Quaternion.identity);
 		alienSpawn.Play();
 	}

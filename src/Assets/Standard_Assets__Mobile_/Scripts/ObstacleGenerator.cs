@@ -8,12 +8,8 @@ public class ObstacleGenerator : MonoBehaviour
 	
 	public virtual void createObs()
 	{
-		float xpos;
-		xpos = default(float);
-		float ypos;
-		ypos = default(float);
-		ypos = -4;
-		xpos = UnityEngine.Random.Range(-4, 4);
+		float ypos = -4;
+		float xpos = UnityEngine.Random.Range(-4, 4);
 		xpos += transform.position.x;
 		Instantiate(obstacle, new Vector3(xpos, ypos, 19), Quaternion.identity);
 	}

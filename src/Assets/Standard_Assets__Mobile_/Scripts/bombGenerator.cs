@@ -9,12 +9,8 @@ public class bombGenerator : MonoBehaviour
 	
 	public virtual void createBomb()
 	{
-		float xpos;
-		xpos = default(float);
-		float ypos;
-		ypos = default(float);
-		ypos = 8;
-		xpos = UnityEngine.Random.Range(-4, 4);
+		float ypos = 8;
+		float xpos = UnityEngine.Random.Range(-4, 4);
 		xpos += transform.position.x;
 		Instantiate(bomb, new Vector3(xpos, ypos, 19), Quaternion.identity);
 		bombDrop.Play();

@@ -9,12 +9,8 @@ public class planetPowerUpGenerator : MonoBehaviour
 	
 	public virtual void createPowerUp()
 	{
-		float xpos;
-		xpos = default(float);
-		float ypos;
-		ypos = default(float);
-		xpos = Camera.main.transform.position.x + 10;
-		ypos = -2.4f;
+		float xpos = Camera.main.transform.position.x + 10;
+		float ypos = -2.4f;
 		Instantiate(powerup, new Vector3(xpos, ypos, 19), Quaternion.identity);
 	}
 	
