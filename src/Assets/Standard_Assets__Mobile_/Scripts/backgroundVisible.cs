@@ -10,12 +10,9 @@ public class backgroundVisible : MonoBehaviour
 	
 	public virtual void OnBecameInvisible()
 	{
-		float m;
-		m = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, 0, 0)).x;
-		Vector3 temp_0;
-		temp_0 = transform.position;
-		temp_0.x = m;
-		transform.position = temp_0;
+		Vector3 position = transform.position;
+		position.x = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, 0, 0)).x;
+		transform.position = position;
 	}
 	
 	public virtual void Update()

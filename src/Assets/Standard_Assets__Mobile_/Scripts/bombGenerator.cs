@@ -27,12 +27,9 @@ public class bombGenerator : MonoBehaviour
 	
 	public virtual void Main()
 	{
-		float x;
-		x = transform.parent.position.x;
-		Vector3 temp_0;
-		temp_0 = transform.position;
-		temp_0.x = x;
-		transform.position = temp_0;
+		Vector3 position = transform.position;
+		position.x = transform.parent.position.x;
+		transform.position = position;
 	}
 	
 }
