@@ -15,8 +15,7 @@ public class PlayerRockController : MonoBehaviour
 		if (other.gameObject.tag == "alien")
 		{
 			playerController.score++;
-			var mod = 0;
-			mod = playerController.score % 10;
+			var mod = playerController.score % 10;
 			if (mod == 0)
 			{
 				playerController.lives++;
@@ -28,9 +27,8 @@ public class PlayerRockController : MonoBehaviour
 		{
 			playerController.explosionSound.Play();
 			playerController.score++;
-			var mod2 = 0;
-			mod2 = playerController.score % 10;
-			if (mod2 == 0)
+			var mod = playerController.score % 10;
+			if (mod == 0)
 			{
 				playerController.lives++;
 			}
@@ -41,9 +39,8 @@ public class PlayerRockController : MonoBehaviour
 		{
 			playerController.explosionSound.Play();
 			playerController.score++;
-			var mod3 = 0;
-			mod3 = playerController.score % 10;
-			if (mod3 == 0)
+			var mod = playerController.score % 10;
+			if (mod == 0)
 			{
 				playerController.lives++;
 			}
@@ -53,9 +50,8 @@ public class PlayerRockController : MonoBehaviour
 		if (other.gameObject.tag == "boss")
 		{
 			playerController.score++;
-			var mod4 = 0;
-			mod4 = playerController.score % 10;
-			if (mod4 == 0)
+			var mod = playerController.score % 10;
+			if (mod == 0)
 			{
 				playerController.lives++;
 			}
@@ -69,9 +65,8 @@ public class PlayerRockController : MonoBehaviour
 		if (other.gameObject.tag == "alien2")
 		{
 			playerController.score++;
-			var mod5 = 0;
-			mod5 = playerController.score % 10;
-			if (mod5 == 0)
+			var mod = playerController.score % 10;
+			if (mod == 0)
 			{
 				playerController.lives++;
 			}
@@ -81,9 +76,8 @@ public class PlayerRockController : MonoBehaviour
 		if (other.gameObject.tag == "alien3")
 		{
 			playerController.score++;
-			var mod6 = 0;
-			mod6 = playerController.score % 10;
-			if (mod6 == 0)
+			var mod = playerController.score % 10;
+			if (mod == 0)
 			{
 				playerController.lives++;
 			}

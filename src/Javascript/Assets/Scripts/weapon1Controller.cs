@@ -12,8 +12,7 @@ public class weapon1Controller : MonoBehaviour
 	{
 		if (other.gameObject.tag == "alien") {
 			playerController.score++;
-			int num = 0;
-			num = playerController.score % 10;
+			int num = playerController.score % 10;
 			if (num == 0) {
 				playerController.lives++;
 			}
@@ -26,8 +25,7 @@ public class weapon1Controller : MonoBehaviour
 			// play a bomb ripping sound
 			playerController.explosionSound.Play ();
 			playerController.score++;
-			int num = 0;
-			num = playerController.score % 10;
+			int num = playerController.score % 10;
 			if (num == 0) {
 				playerController.lives++;
 			}
@@ -39,8 +37,7 @@ public class weapon1Controller : MonoBehaviour
 		if (other.gameObject.tag == "rocket") {
 			playerController.explosionSound.Play ();
 			playerController.score++;
-			int num = 0;
-			num = playerController.score % 10;
+			int num = playerController.score % 10;
 			if (num == 0) {
 				playerController.lives++;
 			}
@@ -51,8 +48,7 @@ public class weapon1Controller : MonoBehaviour
 
 		if (other.gameObject.tag == "boss") {
 			playerController.score++;
-			int num = 0;
-			num = playerController.score % 10;
+			int num = playerController.score % 10;
 			if (num == 0) {
 				playerController.lives++;
 			}
@@ -68,8 +64,7 @@ public class weapon1Controller : MonoBehaviour
 
 		if (other.gameObject.tag == "alien2") {
 			playerController.score++;
-			int num = 0;
-			num = playerController.score % 10;
+			int num = playerController.score % 10;
 			if (num == 0) {
 				playerController.lives++;
 			}
@@ -80,8 +75,7 @@ public class weapon1Controller : MonoBehaviour
 
 		if (other.gameObject.tag == "alien3") {
 			playerController.score++;
-			int num = 0;
-			num = playerController.score % 10;
+			int num = playerController.score % 10;
 			if (num == 0) {
 				playerController.lives++;
 			}
