@@ -96,9 +96,9 @@ namespace UnityEngine
 			get { return gameObject.GetComponent<Rigidbody>(); }
 		}
 
-		public Component GetComponent(Type type)
+		public T GetComponent<T>() where T : Component
 		{
-			return gameObject.components.Find(type.IsInstanceOfType);
+			return gameObject.GetComponent<T>();
 		}
 	}
 

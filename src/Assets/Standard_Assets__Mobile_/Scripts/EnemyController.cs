@@ -18,7 +18,7 @@ public class EnemyController : MonoBehaviour
 	
 	public virtual void Main()
 	{
-		xpos = Camera.main.transform.position.x + 0;
+		xpos = Camera.main.transform.position.x;
 		ypos = -3.7f;
 	}
 	

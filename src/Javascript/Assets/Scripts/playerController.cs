@@ -43,7 +43,7 @@ public class playerController : MonoBehaviour
 	public virtual void  Start ()
 	{
 		isgrounded = false;
-		anim = (Animator)(GetComponent(typeof(Animator)));
+		anim = GetComponent<Animator>();
 		lives = 3;
 		powerTimerBool = false;
 		ouch = ouchSource;

@@ -12,24 +12,24 @@ public class timer4 : MonoBehaviour
 	{
 		countdown10 = false;
 		timer = timer - Time.deltaTime;
-		if (!(timer > 0))
+		if (timer <= 0)
 				timer = 0;
 		if (timer == 0) {
 			Application.LoadLevel (0);
 		}
 		
-		if (!(timer > 10)) {
+		if (timer <= 10) {
 			countdown10 = true;
 		}
 	}
 	
 	public virtual void  OnGUI ()
 	{
-		GUIStyle style3 = new GUIStyle ();
-		style3.fontSize = 30;
-		style3.normal.textColor = Color.red;
+		GUIStyle style = new GUIStyle ();
+		style.fontSize = 30;
+		style.normal.textColor = Color.red;
 		if (countdown10) {
-			GUI.Label (new Rect (600, 80, 200, 80), "Time Left" + timer.ToString("0"), style3);
+			GUI.Label (new Rect (600, 80, 200, 80), "Time Left" + timer.ToString("0"), style);
 		}
 	}
 }
